@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api {
+
+    /// <summary>
+    /// Passed to OnInAppPurchaseFinished; ProductId identifies the purchased product.
+    /// </summary>
+    public interface IInAppPurchaseResult {
+
+        void FinishPurchase();
+        string ProductId { get; }
+
+    }
+
+}
