@@ -23,6 +23,13 @@ Show("up held 10 frames");
 scene.Release(up);
 scene.Frame();
 Show($"up released (walk {player.GetComponent<Animator>().bools["walk"]})");
+var down = player.GetComponent<dawon_v2>();
+scene.Press(down);
+scene.Frame(5);
+Show("down held 5 frames");
+scene.Release(down);
+scene.Frame();
+Show("down released");
 
 scene.Collide(player, scene.gift);
 scene.Frame(5);

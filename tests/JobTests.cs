@@ -47,4 +47,44 @@ public class JobTests {
 			Assert.Equal("             " + target, s.TargetText);
 		}
 	}
+
+	[Fact]
+	public void Walking () {
+		var s = new Scene();
+		var t = s.player.transform;
+		var anim = s.player.GetComponent<Animator>();
+		var buttons = new (MonoBehaviour button, Vector3 move)[] {
+			(s.player.GetComponent<up_v1>(), new Vector3(0f, 0f, step)), (s.player.GetComponent<dawon_v2>(), new Vector3(0f, 0f, -step)),
+			(s.player.GetComponent<rigth_h4>(), new Vector3(step, 0f, 0f)), (s.player.GetComponent<left_h3>(), new Vector3(-step, 0f, 0f)) };
+		foreach (var (button, move) in buttons) {
+			Vector3 start = t.position;
+			s.Press((IPointerDownHandler)button, 0);
+			s.Press((IPointerDownHandler)button, 1);	// a second finger is not followed
+			s.Release((IPointerUpHandler)button, 1);
+			s.Frame();
+			Near(start + move, t.position);
+			Assert.True(anim.bools["walk"]);
+			s.Release((IPointerUpHandler)button, 0);
+			s.Frame();
+			Near(start + move, t.position);
+			Assert.False(anim.bools["walk"]);
+		}
+
+		var pm = s.player.GetComponent<PlayerMovement1>();
+		var turns = new (Action press, Action release, Vector3 offset)[] {
+			(pm.up1, pm.up0, new Vector3(0f, 0f, 180f)), (pm.down1, pm.down0, new Vector3(0f, 0f, -180f)),
+			(pm.rigth1, pm.rigth0, new Vector3(90f, 0f, 0f)), (pm.left1, pm.left0, new Vector3(-270f, 0f, 0f)) };
+		foreach (var (press, release, offset) in turns) {
+			press();
+			Assert.Equal(Quaternion.LookRotation(s.cameraTarget.transform.position + offset - t.position), t.rotation);
+			release();
+		}
+		Assert.Equal((0f, 0f), (pm.h, pm.v));
+
+		pm.up1();
+		pm.rigth1();
+		Vector3 from = t.position;
+		s.Frame();
+		Near(from + new Vector3(step, 0f, step) * (1f / MathF.Sqrt(2f)), t.position);
+	}
 }
