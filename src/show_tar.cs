@@ -33,7 +33,7 @@ public class show_tar : MonoBehaviour {
 	/// result.
 	/// </summary>
 	void OnTriggerExit(Collider other ){
-		if (other.gameObject.layer == 14  && other.gameObject.layer == 14 && our_game_over_maneger.gameover == false &&  num_to_check_ref != null && num_in_cube != null && check_if_gifth.flag_show_resolt == false) {
+		if (other.gameObject.layer == 14 && our_game_over_maneger.gameover == false &&  num_to_check_ref != null && num_in_cube != null && check_if_gifth.flag_show_resolt == false) {
 						// Leaving removes the cube's number from the display and shows only the
 						// target.
 						num_to_check_ref.check_num =num_tx.num_to_txt;
