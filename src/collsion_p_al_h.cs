@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class collsion_p_al_h : MonoBehaviour {
-	Rigidbody t;
+	Rigidbody held_body;
 	public float smoothing = 5f;
 
 	Vector3 delta;
@@ -13,7 +13,7 @@ public class collsion_p_al_h : MonoBehaviour {
 	void Awake () {
 		
 		
-		t = null;
+		held_body = null;
 		
 		
 	}
@@ -31,10 +31,8 @@ public class collsion_p_al_h : MonoBehaviour {
 	/// </summary>
 	void FixedUpdate()
 	{
-		if (t != null) {
-			Vector3 t_p = transform.position + offset;
-			
-			t.position = Vector3.Lerp(t.position, t_p, smoothing * Time.deltaTime);
+		if (held_body != null) {
+			held_body.position = Vector3.Lerp(held_body.position, transform.position + offset, smoothing * Time.deltaTime);
 		}
 
 
@@ -42,7 +40,7 @@ public class collsion_p_al_h : MonoBehaviour {
 		// happens only once.
 		if (check_if_gifth.flag_relaes_gifth == true) {
 
-						t = null;
+						held_body = null;
 			check_if_gifth.flag_relaes_gifth=false;
 				}
 		
@@ -57,9 +55,9 @@ public class collsion_p_al_h : MonoBehaviour {
 		// Only layer 13 bodies are picked up. The offset keeps their position relative to this
 		// object at contact, lifted by delta.
 		if (collision.gameObject.layer == 13){
-			t = collision.gameObject.GetComponent<Rigidbody>();
+			held_body = collision.gameObject.GetComponent<Rigidbody>();
 			delta = new Vector3(0.25f,0.4f,0.25f );
-			offset = t.position - transform.position + delta;
+			offset = held_body.position - transform.position + delta;
 		}
 	}
 }

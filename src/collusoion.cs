@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class collusoion : MonoBehaviour {
 
-	Transform t;
+	Transform followed;
 
 	
 	Vector3 delta;
@@ -14,7 +14,7 @@ public class collusoion : MonoBehaviour {
 	void Start () {
 		
 		
-		t= null;
+		followed= null;
 		
 		
 	}
@@ -27,10 +27,10 @@ public class collusoion : MonoBehaviour {
 	
 	void FixedUpdate()
 	{
-		if (t != null) {
+		if (followed != null) {
 		
 			
-			transform.position = t.position + delta;
+			transform.position = followed.position + delta;
 
 			}
 		
@@ -45,7 +45,7 @@ public class collusoion : MonoBehaviour {
 	void OnCollisionEnter(Collision collision)
 	{
 		if (collision.gameObject.layer == 13){
-			t = collision.gameObject.GetComponent<Transform>();
+			followed = collision.gameObject.GetComponent<Transform>();
 			delta = new Vector3(1f,0f,0 );
 		}
 	}
