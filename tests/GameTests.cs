@@ -9,8 +9,8 @@ using Xunit;
 // The scripts share static flags, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>One test for each job in ../shared/JOBS.md, through the example's scene, then the rules they rest on.</summary>
-public class JobTests {
+/// <summary>One test for each thing the game does, through the example's scene, then the rules they rest on.</summary>
+public class GameTests {
 	static readonly int[] nums = { 2, 3, 4, 6 };
 	const float step = 6f * 0.02f;
 
